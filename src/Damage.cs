@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class Damage : MonoBehaviour {
+	
+	public float BottleHealth = 100.0f;
+	/// <summary>
+	/// Static, so it counts destroyed bottles across scenes until the app restarts.
+	/// </summary>
+	public static int Counter = 0;
+	public int scoreValue;
+	
+	public Rigidbody Bottle;
+
+	void Start()
+	{
+	
+	}
+
+
+	void Update ()
+	{
+	
+	}
+
+	public void ApplyDamage(float damage)
+	{
+		BottleHealth -= damage;
+
+		
+		// Score is saved once per bottle in the frame health reaches zero; later hits before
+		// destruction can add it again.
+		if(BottleHealth <= 0)
+		{
+			Destroy(this.gameObject);
+			ScoreManager.score += scoreValue;
+			PlayerPrefs.SetInt("SCORE", PlayerPrefs.GetInt("SCORE") + scoreValue);
+			Debug.Log("Score: " + PlayerPrefs.GetInt("SCORE"));
+			Counter++;
+		}
+		Debug.Log ("WTF: " + Counter);
+		
+	}
+}
