@@ -134,9 +134,11 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation;
 
+		// Each angle is kept within 0 to 360, as Unity gives it.
 		public void Rotate(float x, float y, float z)
 		{
-			rotation.eulerAngles += new Vector3(x, y, z);
+			var angles = rotation.eulerAngles + new Vector3(x, y, z);
+			rotation.eulerAngles = new Vector3((angles.x + 360) % 360, (angles.y + 360) % 360, (angles.z + 360) % 360);
 		}
 	}
 
