@@ -45,6 +45,8 @@ public static class Host
 			return;
 		if (words[0] == "escape")
 			Engine.Keys.Add(KeyCode.Escape);
+		else if (words[0] == "tap")
+			Engine.Touch = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
 		else if (words[0] == "trigger")
 			Trigger(words[1]);
 		else if (words[0] == "wait")
@@ -54,6 +56,7 @@ public static class Host
 			Scenes.Buttons.SendMessage(words[0]);
 		Engine.Frame();
 		Engine.Keys.Clear();
+		Engine.Touch = null;
 		if (words[0] == "show")
 			Console.Write(Show());
 	}
@@ -80,12 +83,22 @@ public static class Host
 		text.AppendLine("locks hidden: " + Names(sprites.Where(s => s.gameObject.name.StartsWith("lock") && s.alpha == 0)).Replace("lock", ""));
 		text.AppendLine("buttons on: " + Names(sprites.Where(s => !s.gameObject.name.StartsWith("lock") && s.enabled)));
 		foreach (var gun in Engine.Objects.Where(o => o.activeSelf && new[] { "Gun1", "Gun2", "Gun3" }.Contains(o.name)))
-			text.AppendLine("gun " + gun.name + " turn " + gun.transform.rotation.eulerAngles.y);
+			text.AppendLine("gun " + gun.name + " turn " + gun.transform.rotation.eulerAngles.y + Bullets(gun.GetComponent<GunScript>()));
+		foreach (var bottle in Object.FindObjectsOfType<Damage>())
+		{
+			var point = Camera.main.WorldToScreenPoint(bottle.transform.position);
+			text.AppendLine("bottle " + bottle.transform.position + " health " + bottle.BottleHealth + " tap " + point.x + " " + point.y);
+		}
 		foreach (var car in Object.FindObjectsOfType<BezierMover>())
 			text.AppendLine("car " + car.gameObject.name + " " + car.transform.position + " speed " + car.speed);
 		text.AppendLine("banners: " + string.Join(" ", Admob.Instance().banners));
 		text.AppendLine("timeScale " + Time.timeScale);
 		return text.ToString();
+	}
+
+	static string Bullets(GunScript gun)
+	{
+		return gun == null ? "" : " bullets " + gun.bullets;
 	}
 
 	static string Names(System.Collections.Generic.IEnumerable<Component> components)

@@ -42,6 +42,9 @@ public static class Scenes
 		game.RemainingTimeText.enabled = false;
 		new GameObject("ScoreManager").AddComponent<ScoreManager>();
 		new GameObject("Main Camera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+		Gun(game.Gun1, 50, 30, game.Clip);
+		Gun(game.Gun2, 100, 15, game.Clip);
+		Gun(game.Gun3, 100, 25, game.Clip);
 
 		// A prefab is an asset, not part of the scene.
 		var bottle = new GameObject("Bottle");
@@ -81,6 +84,14 @@ public static class Scenes
 			Cars(Script<Level58CarsSide1>("CarTrigger1"), 1);
 			Cars(Script<Level58CarsSide2>("CarTrigger2"), 4);
 		}
+	}
+
+	static void Gun(GameObject model, float damage, int bullets, GameObject clip)
+	{
+		var gun = model.AddComponent<GunScript>();
+		gun.damage = damage;
+		gun.bullets = bullets;
+		gun.Clip = clip;
 	}
 
 	// The cars of a car trigger's script, hidden until it releases them, tagged from Car{first}

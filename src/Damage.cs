@@ -36,6 +36,9 @@ public class Damage : MonoBehaviour {
 			PlayerPrefs.SetInt("SCORE", PlayerPrefs.GetInt("SCORE") + scoreValue);
 			Debug.Log("Score: " + PlayerPrefs.GetInt("SCORE"));
 			Counter++;
+			// The last bottle left in the level completes it.
+			if (FindObjectsOfType<Damage> ().Length == 1)
+				GeneralGame.gameComplete = true;
 		}
 		Debug.Log ("WTF: " + Counter);
 		

@@ -33,6 +33,13 @@ public abstract class GameTest
 		return Run(commands);
 	}
 
+	// Opens level n from its page, unlocked first.
+	protected static string Level(int n)
+	{
+		PlayerPrefs.SetInt("Level" + n, 1);
+		return Play("Play", "SelectLevel" + n, "wait 0.1");
+	}
+
 	protected static string Run(params string[] commands)
 	{
 		foreach (var command in commands)

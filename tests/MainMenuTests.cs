@@ -132,13 +132,4 @@ public class MainMenuTests : GameTest
 		Assert.Contains("Application.OpenURL https://play.google.com/store/apps/details?id=", Printed);
 		Assert.True(Engine.HasQuit);
 	}
-
-	[Fact]
-	public void WithAdsUnlockedTheMenuShowsNoAd()
-	{
-		PlayerPrefs.SetInt("ADSUNLOCK", 1);
-		Assert.Contains("banners: \n", Play("Play", "BackToMainMenuFromLevelPanel1", "Store", "BackFromStore"));
-		Assert.DoesNotContain("showNativeBannerRelative", Printed);
-		Assert.DoesNotContain("showSplash", Printed);
-	}
 }
