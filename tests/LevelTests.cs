@@ -122,6 +122,13 @@ public class LevelTests : GameTest
 			(() => Admob.Instance().interstitialReady = true, "AdMob: showInterstitial"));
 	}
 
+	static void AssertResumedWithAFullClip(string screen)
+	{
+		Assert.Contains("panels: controlsPanel\n", screen);
+		Assert.Contains("bullets 30\n", screen);
+		Assert.Contains("timeScale 1\n", screen);
+	}
+
 	[Fact]
 	public void TheLastBulletOpensTheAmmoPanelAfterASecondAndStopsTheGame()
 	{
@@ -142,9 +149,7 @@ public class LevelTests : GameTest
 		Assert.Contains("panels: AdPanel controlsPanel\n", Run("ViewAd"));
 		Advertisement.result = ShowResult.Finished;
 		var screen = Run("ViewAd");
-		Assert.Contains("panels: controlsPanel\n", screen);
-		Assert.Contains("bullets 30\n", screen);
-		Assert.Contains("timeScale 1\n", screen);
+		AssertResumedWithAFullClip(screen);
 	}
 
 	[Fact]
@@ -155,9 +160,7 @@ public class LevelTests : GameTest
 		var screen = Run("ViewAd");
 		Assert.Contains("Heyzap: HZIncentivizedAd.show", Printed);
 		Assert.DoesNotContain("Unity Ads: Show rewardedVideoZone", Printed);
-		Assert.Contains("panels: controlsPanel\n", screen);
-		Assert.Contains("bullets 30\n", screen);
-		Assert.Contains("timeScale 1\n", screen);
+		AssertResumedWithAFullClip(screen);
 	}
 
 	[Fact]
