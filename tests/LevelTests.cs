@@ -13,6 +13,9 @@ public class LevelTests : GameTest
 	// Two pistol shots at each of the bottles of a level, left to right.
 	static readonly string[] breakAll = Enumerable.Range(0, 11).SelectMany(i => Enumerable.Repeat("tap " + (300 + 20 * i) + " 240", 2)).ToArray();
 
+	// The pistol's 30 bullets, all fired at nothing.
+	static readonly string[] emptyThePistol = Enumerable.Repeat("tap 100 100", 30).ToArray();
+
 	static int Count(string text, string part)
 	{
 		return text.Split(part).Length - 1;
@@ -21,7 +24,7 @@ public class LevelTests : GameTest
 	static string OutOfBullets()
 	{
 		Level(1);
-		return Run(Enumerable.Repeat("tap 100 100", 30).Append("wait 1.1").ToArray());
+		return Run(emptyThePistol.Append("wait 1.1").ToArray());
 	}
 
 	[Fact]
@@ -133,7 +136,7 @@ public class LevelTests : GameTest
 	public void TheLastBulletOpensTheAmmoPanelAfterASecondAndStopsTheGame()
 	{
 		Level(1);
-		var screen = Run(Enumerable.Repeat("tap 100 100", 30).ToArray());
+		var screen = Run(emptyThePistol);
 		Assert.Contains("bullets 0\n", screen);
 		Assert.Contains("panels: controlsPanel\n", screen);
 		screen = Run("wait 1.1");
