@@ -130,6 +130,7 @@ public class GeneralGame : MonoBehaviour {
 				Time.timeScale = 0;
 				AdPanel.GetComponent<TweenAlpha> ().PlayForward ();	
 				RewardedVideo = false;
+				Timer = 1;
 			}
 			
 		}
@@ -578,12 +579,20 @@ admob.Admob.Instance().removeNativeBanner("GamePlayPanel");
 	
 	public void QuitGameNo()
 	{
+		// Escape also opens the dialog over the pause panel; No goes back to it, still paused.
+		if (pauseGamePanel.alpha > 0)
+		{
+			quitGamePanel.GetComponent<TweenAlpha> ().PlayReverse ();
+			return;
+		}
 		admob.Admob.Instance().removeNativeBanner("GamePlayPanel");
 		if (PlayerPrefs.GetInt ("ADSUNLOCK") != 1) 
 		{
 			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize (280, 100), admob.AdPosition.TOP_CENTER, 0, "ca-app-pub-0000000000000000/0000000000", "GamePlay");
 		}
-		Time.timeScale = 1;
+		// Over the ammo panel the game stays stopped until the video or CancelButton.
+		if (AdPanel.alpha == 0)
+			Time.timeScale = 1;
 		quitGamePanel.GetComponent<TweenAlpha> ().PlayReverse ();
 		controlsPanel.GetComponent<TweenAlpha> ().PlayForward ();
 	}
@@ -604,8 +613,9 @@ admob.Admob.Instance().removeNativeBanner("GamePlayPanel");
 	{
 		if (Heyzap.HZIncentivizedAd.isAvailable ()) 
 		{
-			// The listener shows the ad once on "available"; heyzaponce blocks repeated shows for
-			// the rest of the scene.
+			// The listener shows the ad once on "available"; heyzaponce blocks repeated shows until
+			// the next request.
+			heyzaponce = false;
 			Heyzap.HZIncentivizedAd.AdDisplayListener videolistener = new Heyzap.HZIncentivizedAd.AdDisplayListener (
 				(string state, string tag) =>
 					{

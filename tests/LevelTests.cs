@@ -142,6 +142,9 @@ public class LevelTests : GameTest
 		screen = Run("wait 1.1");
 		Assert.Contains("panels: AdPanel controlsPanel\n", screen);
 		Assert.Contains("timeScale 0\n", screen);
+		screen = Run("escape", "QuitGameNo");
+		Assert.Contains("panels: AdPanel controlsPanel\n", screen);
+		Assert.Contains("timeScale 0\n", screen);
 	}
 
 	[Fact]
@@ -163,6 +166,9 @@ public class LevelTests : GameTest
 		var screen = Run("ViewAd");
 		Assert.Contains("Heyzap: HZIncentivizedAd.show", Printed);
 		Assert.DoesNotContain("Unity Ads: Show rewardedVideoZone", Printed);
+		AssertResumedWithAFullClip(screen);
+		screen = Run(emptyThePistol.Append("wait 1.1").Append("ViewAd").ToArray());
+		Assert.Equal(2, Count(Printed, "Heyzap: HZIncentivizedAd.show"));
 		AssertResumedWithAFullClip(screen);
 	}
 
@@ -202,6 +208,9 @@ public class LevelTests : GameTest
 		Assert.Contains("panels: controlsPanel\n", screen);
 		Assert.Contains("banners: GamePlay\n", screen);
 		Assert.Contains("timeScale 1\n", screen);
+		screen = Run("PauseGameButton", "escape", "QuitGameNo");
+		Assert.Contains("panels: pauseGamePanel\n", screen);
+		Assert.Contains("timeScale 0\n", screen);
 		Run("escape", "QuitGameYes");
 		Assert.True(Engine.HasQuit);
 	}
