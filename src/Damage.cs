@@ -27,9 +27,9 @@ public class Damage : MonoBehaviour {
 		BottleHealth -= damage;
 
 		
-		// Score is saved once per bottle in the frame health reaches zero; later hits before
-		// destruction can add it again.
-		if(BottleHealth <= 0)
+		// Score is saved once per bottle, by the hit that takes its health to zero; later hits
+		// before destruction add nothing.
+		if(BottleHealth <= 0 && BottleHealth + damage > 0)
 		{
 			Destroy(this.gameObject);
 			ScoreManager.score += scoreValue;
